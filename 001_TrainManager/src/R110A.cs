@@ -1,0 +1,32 @@
+using NYCTSystemDatabase.Models;
+using ConsistSystemManager.Services;
+using RouteSystemManager.Services;
+
+namespace TrainManager
+{
+    public class R110A : Train
+    {
+        public override TrainType Name { get; set; }
+        public override DivisionType Division { get; set; }
+        public override bool hasStripmaps { get; set; }
+        public override ConsistSystemManager.ConsistSystem ConsistSystem { get; set; }
+        public override RouteSystemManager.RouteSystem RouteSystem { get; set; }
+
+        public override void Initialize()
+        {
+            // Set before the systems are built, because both constructors read Name and Division.
+            // hasStripmaps reaches only the route system.
+            Name = TrainType.R110A;
+            Division = DivisionType.ST;
+            hasStripmaps = true;
+            
+            ConsistSystem = new ConsistSystemManager.R110A(Name, Division);
+            RouteSystem = new RouteSystemManager.R110A(Name, Division, hasStripmaps);
+
+            // Registers both newly built systems with the static services, route first, then
+            // consist.
+            RouteSystemService.AssignType(RouteSystem);
+            ConsistSystemService.AssignType(ConsistSystem);
+        }
+    }
+}

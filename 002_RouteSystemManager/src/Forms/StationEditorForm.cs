@@ -1,0 +1,190 @@
+using NYCTSystemDatabase.Models;
+using RouteSystemManager.Models;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Branch = NYCTSystemDatabase.Models.Branch;
+
+namespace RouteSystemManager.Forms
+{
+    public class StationEditorForm : Form
+    {
+        /// <summary>
+        /// Stays null unless the user accepts; cancel leaves it unset.
+        /// </summary>
+        public StationData StationData { get; private set; }
+
+        private System.ComponentModel.IContainer components = null;
+
+        private ComboBox cmbBranchName;
+        private ComboBox cmbStationName;
+        private Button btnOK;
+        private Button btnCancel;
+        private Label lblStationName;
+        private Label lblBranchName;
+
+        /// <summary>
+        /// The dropdowns must be set up before the fields: setting the branch fires the branch
+        /// handler, which fills the station list that the station selection then needs.
+        /// </summary>
+        public StationEditorForm(StationData existingStation = null)
+        {
+            // Initialize controls
+            InitializeComponent();
+
+            // Wire up event handlers
+            btnOK.Click += btnOK_Click;
+            btnCancel.Click += btnCancel_Click;
+
+            // Initialize dropdown lists
+            InitializeDropdowns();
+
+            // Pre-fill fields if editing existing station
+            InitializeFields(existingStation);
+        }
+
+        private void InitializeDropdowns()
+        {
+            cmbBranchName.Items.Clear();
+            Branch[] branches = NYCTSystemDatabase.ADivision.Branches.BranchesList.ToArray();
+            if (branches != null)
+            {
+                cmbBranchName.Items.AddRange(branches);
+            }
+
+            cmbBranchName.SelectedIndexChanged += cmbBranchName_SelectedIndexChanged;
+        }
+
+        private void cmbBranchName_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            var selectedItem = cmbBranchName.SelectedItem;
+
+            // Cleared even when no branch is selected, so stations from an earlier branch never
+            // stay listed.
+            cmbStationName.Items.Clear();
+
+            if (selectedItem != null) 
+            { 
+                Station[] stations = ((Branch)selectedItem).Stations.ToArray();
+                cmbStationName.Items.AddRange(stations);
+                
+                if (cmbStationName.Items.Count > 0)
+                {
+                    // An empty branch leaves no station selected.
+                    cmbStationName.SelectedIndex = 0;
+                }
+            }
+
+        }
+
+        /// <summary>
+        /// A null station clears both selections.
+        /// </summary>
+        private void InitializeFields(StationData station)
+        {
+            cmbBranchName.SelectedItem = station?.Branch;
+            cmbStationName.SelectedItem = station?.Station;
+        }
+
+        /// <summary>
+        /// Both combos need a selection, or the cast items' Name throws. The station is taken from
+        /// the first branch holding a station of that name, matched by name only.
+        /// </summary>
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            // Save data to StationData object
+            StationData = new StationData
+            {
+                Station = NYCTSystemDatabase.ADivision.Branches.BranchesList.Find(branch => 
+                    branch.Stations.Exists(station =>
+                        station.Name == ((Station)cmbStationName.SelectedItem).Name
+                        )
+                    ).Stations.Find(station => 
+                        station.Name == ((Station)cmbStationName.SelectedItem).Name
+                    ),
+                Branch = NYCTSystemDatabase.ADivision.Branches.BranchesList.Find(branch =>
+                    branch.Name == ((Branch)cmbBranchName.SelectedItem).Name
+                )
+            };
+
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            // Close without saving
+            DialogResult = DialogResult.Cancel;
+            Close();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.cmbStationName = new System.Windows.Forms.ComboBox();
+            this.cmbBranchName = new System.Windows.Forms.ComboBox();
+            this.btnOK = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
+            this.lblStationName = new System.Windows.Forms.Label();
+            this.lblBranchName = new System.Windows.Forms.Label();
+            // 
+            // lblBranchName
+            // 
+            this.lblBranchName.Text = "Branch Name:";
+            this.lblBranchName.SetBounds(20, 15, 120, 20);
+
+            // 
+            // lblStationName
+            // 
+            this.lblStationName.Text = "Station Name:";
+            this.lblStationName.SetBounds(20, 55, 120, 20);
+
+            // 
+            // cmbBranchName
+            // 
+            this.cmbBranchName.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbBranchName.SetBounds(140, 15, 140, 21);
+            // 
+            // cmbStationName
+            // 
+            this.cmbStationName.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbStationName.SetBounds(140, 55, 140, 21);
+            // 
+            // btnOK
+            // 
+            this.btnOK.Text = "Accept Selection";
+            this.btnOK.SetBounds(50, 140, 100, 30);
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.Text = "Cancel";
+            this.btnCancel.SetBounds(160, 140, 100, 30);
+            
+            // 
+            // StationEditorForm
+            // 
+            this.ClientSize = new System.Drawing.Size(320, 190);
+            this.Controls.Add(lblBranchName);
+            this.Controls.Add(lblStationName);
+            this.Controls.Add(cmbBranchName);
+            this.Controls.Add(cmbStationName);
+            this.Controls.Add(btnOK);
+            this.Controls.Add(btnCancel);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Station Editor";
+        }
+    }
+}
