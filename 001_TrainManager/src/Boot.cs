@@ -14,6 +14,9 @@ namespace TrainManager
             // before the menu opens.
             TrainService.InitializeTrain();
 
+            // An exception in a window's handler, such as Save refusing a program, is shown and
+            // the program goes on, as on Windows; Mono would otherwise end the program.
+            Application.ThreadException += (sender, e) => MessageBox.Show(e.Exception.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new MainMenu());

@@ -34,8 +34,8 @@ namespace TrainManager
 
         private void BootRouteSystemManager(object sender, EventArgs e)
         {
-            // Reads the consist service's active set. Among the trains, only R142.Initialize calls
-            // SetActiveSet at startup.
+            // Reads the consist service's active set, which ConsistSystemService.AssignType gives
+            // every train at startup.
             RouteSystemService.AssignConsist(ConsistSystemService.CurrentSystem.ActiveSet.Consist);
             RouteSystemService.InitializeSystem();
         }

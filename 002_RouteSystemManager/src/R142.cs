@@ -125,12 +125,10 @@ namespace RouteSystemManager
             // -1 marks a program with no second cycle; the exterior Phase 3 block is then removed.
             if ((int)program.SecondCycleInterval == -1)
             {
-                // The search text spells its line breaks as CRLF, but the verbatim template takes
-                // its line breaks from this source file. If the file is saved with LF endings,
-                // nothing matches, the block stays, and its {Second Cycle Interval} placeholders
-                // are left unreplaced. The banner text occurs once in the template, on the
-                // exterior LED block.
-                var phase3StartIndex = animated.IndexOf(";=====================\r\n;+++++++++++++++++++++\r\n;Phase 3 - Second Cycle\r\n;+++++++++++++++++++++\r\n;=====================");
+                // The verbatim template takes its line breaks from this source file, which keeps
+                // LF endings, so the search text spells them as LF. The banner text occurs once in
+                // the template, on the exterior LED block.
+                var phase3StartIndex = animated.IndexOf(";=====================\n;+++++++++++++++++++++\n;Phase 3 - Second Cycle\n;+++++++++++++++++++++\n;=====================");
                 if (phase3StartIndex != -1)
                 {
                     // The end marker is the block's closing ";'\\---" line, and it is kept. If the

@@ -1,0 +1,11 @@
+using NYCTSystemDatabase.Models;
+
+namespace ConsistSystemManager
+{
+    public class R211 : ConsistSystem
+    {
+        public R211(TrainType name, DivisionType division) : base(name, division)
+        {
+        }
+    }
+}
