@@ -50,17 +50,24 @@ namespace RouteSystemManager.Forms
             return loadedPrograms[lstPrograms.SelectedIndex];
         }
 
+        /// <summary>
+        /// The list is read again from the files once the editor closes: a Save that is refused
+        /// has already changed the program in memory.
+        /// </summary>
         private void btnNewProgram_Click(object sender, EventArgs e)
         {
-            if (new ProgramEditorForm(loadedPrograms).ShowDialog() == DialogResult.OK)
-                LoadPrograms();
+            new ProgramEditorForm(loadedPrograms).ShowDialog();
+            LoadPrograms();
         }
 
         private void btnEditProgram_Click(object sender, EventArgs e)
         {
             var selected = SelectedProgram();
-            if (selected != null && new ProgramEditorForm(selected, loadedPrograms).ShowDialog() == DialogResult.OK)
-                LoadPrograms();
+            if (selected == null)
+                return;
+
+            new ProgramEditorForm(selected, loadedPrograms).ShowDialog();
+            LoadPrograms();
         }
 
         private void btnCopyProgram_Click(object sender, EventArgs e)
@@ -74,8 +81,8 @@ namespace RouteSystemManager.Forms
             copy.Path = null;
             var editor = new ProgramEditorForm(loadedPrograms);
             editor.SetProgramData(copy);
-            if (editor.ShowDialog() == DialogResult.OK)
-                LoadPrograms();
+            editor.ShowDialog();
+            LoadPrograms();
         }
 
         private void btnAssemble_Click(object sender, EventArgs e)
