@@ -125,9 +125,9 @@ namespace RouteSystemManager
             // -1 marks a program with no second cycle; the exterior Phase 3 block is then removed.
             if ((int)program.SecondCycleInterval == -1)
             {
-                // The verbatim template takes its line breaks from this source file, which keeps
-                // LF endings, so the search text spells them as LF. The banner text occurs once in
-                // the template, on the exterior LED block.
+                // The verbatim template takes its line breaks from this source file, which
+                // .gitattributes keeps at LF, so the search text spells them as LF. The banner
+                // text occurs once in the template, on the exterior LED block.
                 var phase3StartIndex = animated.IndexOf(";=====================\n;+++++++++++++++++++++\n;Phase 3 - Second Cycle\n;+++++++++++++++++++++\n;=====================");
                 if (phase3StartIndex != -1)
                 {
