@@ -27,6 +27,7 @@ namespace TrainManager.Tests
 
             Assert.Equal(Enum.GetValues(typeof(TerminalType)).Cast<TerminalType?>().OrderBy(t => t), terminals.Select(s => s.TerminalType).Distinct().OrderBy(t => t));
             Assert.Equal(PropertiesBank.ADivision.Terminal._34_St_Hudson_Yards, PropertiesBank.ADivision.terminalMap[("34 ST-HUDSON YARDS", "flushing")]);
+            Assert.All(PropertiesBank.BDivision.terminalMap.Keys.Where(key => new[] { "Culver", "Fulton St", "Rockaway" }.Contains(key.Item2)), key => Assert.Contains(key.Item1, PropertiesBank.BDivision.stationsByBranch[key.Item2]));
         }
 
         [Theory]
