@@ -100,6 +100,31 @@ namespace TrainManager.Tests
             Assert.Equal(37, RouteSystemService.LoadPrograms(ConsistType._239_St).Last().Stations.Count);
         }
 
+        [Fact]
+        public void TheStationDialogTakesTheStationOfTheChosenBranchAndWantsBoth()
+        {
+            var whitePlains = ADivision.Branches.BranchesList.Single(b => b.Name == "White Plains Rd");
+            var dialog = new StationEditorForm(new StationData { Branch = whitePlains, Station = whitePlains.Stations.Single(s => s.Name == "Gun Hill Rd") });
+            Helpers.Click(dialog, "btnOK_Click");
+            var empty = new StationEditorForm(null);
+            Helpers.Answering(message => false, () => Helpers.Click(empty, "btnOK_Click"));
+
+            Assert.Equal(TerminalType.Gun_Hill_Rd_White_Plains, dialog.StationData.Station.TerminalType);
+            Assert.Null(empty.StationData);
+        }
+
+        [Fact]
+        public void TheTerminalLabelNamesTheBranchOfTheLastStation()
+        {
+            var program = Helpers.ProgramOf(ConsistType._239_St, 4002, "Jerome Av", "White Plains Rd");
+            ProgramMetadataService.Calculate(program, new List<ProgramData>(), false);
+
+            var editor = new ProgramEditorForm(program, null);
+            new ProgramEditorForm(null).SetProgramData(new ProgramData());
+
+            Assert.Equal("Terminal Station: 149 St-Concourse (White Plains Rd)", Helpers.Field<Label>(editor, "lblTerminalStation").Text);
+        }
+
         private static bool ChooseBranch(Form dialog, string branch)
         {
             dialog.Controls.OfType<ComboBox>().Single().SelectedItem = ADivision.Branches.BranchesList.Single(b => b.Name == branch);

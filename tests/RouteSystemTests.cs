@@ -29,6 +29,8 @@ namespace TrainManager.Tests
             Assert.Equal(saved, RouteSystemService.CurrentSystem.GenerateAnimatedFile(new Program(loaded)));
             Assert.DoesNotMatch(@"\{\w", saved);
             Assert.Contains("States = ../../Body/Signage/Interior/Object Files/Stations/White Plains Rd/Wakefield-241 St.b3d,", saved);
+            var firstCycle = Regex.Match(saved.Replace("\r", ""), @"Phase 2 - First Cycle[\s\S]*?;'\\").Value;
+            Assert.Equal(2, Regex.Matches(firstCycle, "TextureShift.*").Cast<Match>().Select(shift => shift.Value).Distinct().Count());
         }
 
         [Fact]

@@ -778,7 +778,7 @@ States = ../../Body/Signage/Side/Object Files/CyclesB.b3d
 RotateXFunction = -acceleration/1000
 RotateXDamping = 10, 0.25
 StateFunction = (pluginstate[64] == 2 - (pluginstate[23] == 4)) * ((pluginstate[20]+(1000*pluginstate[22]))=={Route Code}) * (carNumber != 0 & carNumber != 4 & carNumber != 5 & carNumber != 9) * cameramode - 1
-TextureShiftYFunction = (pluginstate[23] != 4) * Reciprocal[64] * mod[{First Cycle Interval},64] + (pluginstate[23] == 4) * Reciprocal[64] * 3 + (pluginstate[23] == 5) * Reciprocal[64] * 4
+TextureShiftYFunction = (pluginstate[23] != 4) * Reciprocal[64] * mod[{First Cycle Interval},64] + (pluginstate[23] == 4) * Reciprocal[64] * 3
 TextureShiftXFunction = (pluginstate[23] != 4) * (floor[{First Cycle Interval}/64] == 1) * 0.5 + (pluginstate[23] == 4) * (floor[67/64] == 1) * 0.5
 
 ;'\\---------------------------;

@@ -100,9 +100,9 @@ namespace RouteSystemManager.Forms
         {
             var term = currentProgram.Terminal;
             var termName = EnumDisplayHelper.GetEnumDescription(typeof(TerminalType), term);
-            // Single requires exactly one station in the list whose TerminalType equals the
-            // program's Terminal; it throws when there are none or more than one.
-            var termBranch = currentProgram.Stations.Where(x => x.Station.TerminalType == currentProgram.Terminal).Single().Branch.Name;
+            // The terminal is the last station (Calculate), so the last station with the program's
+            // Terminal gives the branch; with none, the branch is left blank.
+            var termBranch = currentProgram.Stations.Where(x => x.Station.TerminalType == currentProgram.Terminal).LastOrDefault()?.Branch.Name;
             string code = ProgramMetadataService.GenerateDisplayCode(currentProgram);
             txtProgramCode.Text = code ?? "";
             lblTerminalStation.Text = $"Terminal Station: {termName} ({termBranch})";

@@ -89,18 +89,22 @@ namespace RouteSystemManager.Forms
         }
 
         /// <summary>
-        /// Both combos need a selection, or the cast items' Name throws. The station is taken from
-        /// the first branch holding a station of that name, matched by name only.
+        /// Both combos need a selection; without one the dialog stays open. The station is taken
+        /// from the selected branch, matched by name.
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
+            if (cmbBranchName.SelectedItem == null || cmbStationName.SelectedItem == null)
+            {
+                MessageBox.Show("Please select a branch and a station.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
             // Save data to StationData object
             StationData = new StationData
             {
                 Station = NYCTSystemDatabase.ADivision.Branches.BranchesList.Find(branch => 
-                    branch.Stations.Exists(station =>
-                        station.Name == ((Station)cmbStationName.SelectedItem).Name
-                        )
+                    branch.Name == ((Branch)cmbBranchName.SelectedItem).Name
                     ).Stations.Find(station => 
                         station.Name == ((Station)cmbStationName.SelectedItem).Name
                     ),
