@@ -148,8 +148,8 @@ namespace RouteSystemManager
             }
             // There is one list per station-dependent mesh family. All five are filled in the same
             // loop, so their indexes stay aligned.
-            var tbStations = new StringBuilder();
-            var tbStationsSP = new StringBuilder();
+            var todStations = new StringBuilder();
+            var todStationsSP = new StringBuilder();
             var intLedStations = new StringBuilder();
             var destStations = new StringBuilder();
             var destStationsB = new StringBuilder();
@@ -158,12 +158,12 @@ namespace RouteSystemManager
                 // Single throws InvalidOperationException when a station belongs to no branch or
                 // to more than one, which aborts the whole file. The branch and the station are
                 // written through their ToString forms as folder and file names.
-                tbStations.Append(string.Format(
+                todStations.Append(string.Format(
                     @"../../3D  cab/TOD/Stations/{0}/{1}.b3d,",
                     program.Branches.Where(b => b.Stations.Contains(station)).Single(),
                     station
                 ));
-                tbStationsSP.Append(string.Format(
+                todStationsSP.Append(string.Format(
                     @"../../3D  cab/TOD/Stations-SP/{0}/{1}.b3d,",
                     program.Branches.Where(b => b.Stations.Contains(station)).Single(),
                     station
@@ -186,8 +186,8 @@ namespace RouteSystemManager
             }
             // Every entry ends with a comma, and shortening by one removes the trailing one. With
             // no stations the lists stay empty, and the States lines are left naming no files.
-            if (tbStations.Length > 0) --tbStations.Length;
-            if (tbStationsSP.Length > 0) --tbStationsSP.Length;
+            if (todStations.Length > 0) --todStations.Length;
+            if (todStationsSP.Length > 0) --todStationsSP.Length;
             if (intLedStations.Length > 0) --intLedStations.Length;
             if (destStations.Length > 0) --destStations.Length;
             if (destStationsB.Length > 0) --destStationsB.Length;
@@ -198,8 +198,8 @@ namespace RouteSystemManager
             // the template text exactly, including the double space in "3D  cab". Replace changes
             // every occurrence, for example all ten stopping-pattern rows at once.
             animated = animated
-                .Replace(@"../../3D  cab/TOD/Stations/{Branch Folder Name}/{Station File Name}.b3d", tbStations.ToString())
-                .Replace(@"../../3D  cab/TOD/Stations-SP/{Branch Folder Name}/{Station File Name}.b3d", tbStationsSP.ToString())
+                .Replace(@"../../3D  cab/TOD/Stations/{Branch Folder Name}/{Station File Name}.b3d", todStations.ToString())
+                .Replace(@"../../3D  cab/TOD/Stations-SP/{Branch Folder Name}/{Station File Name}.b3d", todStationsSP.ToString())
                 .Replace(@"../../Body/Signage/Interior/Object Files/Stations/{Branch Folder Name}/{Station File Name}.b3d", intLedStations.ToString())
                 .Replace(@"../../Body/Signage/Side/Object Files/Destinations/{Branch Folder Name}/{Station File Name}.b3d", destStations.ToString())
                 .Replace(@"../../Body/Signage/Side/Object Files/DestinationsB/{Branch Folder Name}/{Station File Name}.b3d", destStationsB.ToString());

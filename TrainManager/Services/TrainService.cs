@@ -18,7 +18,7 @@ namespace TrainManager.Services
         /// </summary>
         public static Train GetTrain()
         {
-            string applicationFolderPath = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Name;
+            string applicationFolderName = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Name;
 
             // Longest names are tried first, so a folder containing "R142A" matches R142A rather
             // than R142, which it also contains.
@@ -30,7 +30,7 @@ namespace TrainManager.Services
                 .ToArray();
 
             // Case-insensitive substring match: a folder named "bve_r188_pack" selects R188.
-            string currentTrain = supportedTrains.FirstOrDefault(option => applicationFolderPath.IndexOf(option, StringComparison.OrdinalIgnoreCase) >= 0);
+            string currentTrain = supportedTrains.FirstOrDefault(option => applicationFolderName.IndexOf(option, StringComparison.OrdinalIgnoreCase) >= 0);
 
             // A Train subclass missing from this switch falls to default and is treated as
             // unsupported.
