@@ -32,20 +32,16 @@ namespace RouteSystemManager
         /// </summary>
         public override void AssemblePrograms(List<ProgramData> programs)
         {
-            GetAnimatedTemplates(out string assemblyTemplate, out string animatedTemplate);
+            GetAnimatedTemplates(out string assemblyTemplate, out _);
 
             // One assembly file is written per consist, listing every program of that consist. A
             // consist with no programs forms no group and gets no file; an empty list writes
             // nothing.
-            var groupedPrograms = programs
-                .GroupBy(p => p.Consist);
-
-            foreach (var group in groupedPrograms)
+            foreach (var group in programs.GroupBy(p => p.Consist))
             {
                 // The enum description is written into the output, including the "{Consist Name}
                 // Stripmap" folder in mesh paths, so it has to match those folder names.
                 var sectionText = EnumDisplayHelper.GetEnumDescription(typeof(ConsistType), group.Key);
-                var programDataList = group.ToList();
 
                 var assemblyContent = new StringBuilder(assemblyTemplate);
                 // The index is taken before Insert and before the {Consist Name} replacement, so
@@ -56,7 +52,7 @@ namespace RouteSystemManager
 
                 var includeEntries = new StringBuilder();
 
-                foreach (var pd in programDataList)
+                foreach (var pd in group)
                 {
                     // Two programs in one consist with the same display code produce a repeated
                     // include line.
@@ -84,7 +80,7 @@ namespace RouteSystemManager
         /// </summary>
         public override string GenerateAnimatedFile(Program program)
         {
-            GetAnimatedTemplates(out string assemblyTemplate, out string animatedTemplate);
+            GetAnimatedTemplates(out _, out string animatedTemplate);
 
             // The template matches a program when (pluginstate[20] + 1000*pluginstate[22]) ==
             // {Route Code}, so ProgramCode has to follow that packing: pluginstate[22] = 4 with

@@ -1,6 +1,4 @@
-using System;
 using System.Windows.Forms;
-using NYCTSystemDatabase.Models;
 using TrainManager.Services;
 
 namespace TrainManager

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ConsistSystemManager.Services;
 using RouteSystemManager.Services;
-using ConsistSystemManager;
 
 namespace TrainManager
 {

@@ -63,15 +63,15 @@ namespace RouteSystemManager.Forms
 
             // The allowed enum value range depends on the current division. Both branch boxes
             // share the same range.
-            EnumDisplayHelper.BindEnumToComboBox(typeof(BranchType), cmbPrimaryBranch, RouteSystemService.CurrentSystem.Division == DivisionType.Subway ? (int?)0 : 22, RouteSystemService.CurrentSystem.Division == DivisionType.Subway ? (int?)21 : 50, null);
-            EnumDisplayHelper.BindEnumToComboBox(typeof(BranchType), cmbSecondaryBranch, RouteSystemService.CurrentSystem.Division == DivisionType.Subway ? (int?)0 : 22, RouteSystemService.CurrentSystem.Division == DivisionType.Subway ? (int?)21 : 50, null);
+            EnumDisplayHelper.BindEnumToComboBox(typeof(BranchType), cmbPrimaryBranch, RouteSystemService.CurrentSystem.Division == DivisionType.Subway ? 0 : 22, RouteSystemService.CurrentSystem.Division == DivisionType.Subway ? 21 : 50, null);
+            EnumDisplayHelper.BindEnumToComboBox(typeof(BranchType), cmbSecondaryBranch, RouteSystemService.CurrentSystem.Division == DivisionType.Subway ? 0 : 22, RouteSystemService.CurrentSystem.Division == DivisionType.Subway ? 21 : 50, null);
             EnumDisplayHelper.BindEnumToComboBox(typeof(DirectionType), cmbDirection);
             // The line range also depends on the division, and value 21 is left out of the list.
-            EnumDisplayHelper.BindEnumToComboBox(typeof(LineType), cmbLine, RouteSystemService.CurrentSystem.Division == DivisionType.Subway ? (int?)1 : 8, RouteSystemService.CurrentSystem.Division == DivisionType.Subway ? (int?)7 : 25, new[] { 21 });
+            EnumDisplayHelper.BindEnumToComboBox(typeof(LineType), cmbLine, RouteSystemService.CurrentSystem.Division == DivisionType.Subway ? 1 : 8, RouteSystemService.CurrentSystem.Division == DivisionType.Subway ? 7 : 25, new[] { 21 });
             // Each cycle box offers every CyclesType value from -1 up to the largest defined
             // value.
-            EnumDisplayHelper.BindEnumToComboBox(typeof(CyclesType), CmbCycle1, -1, (int?)Enum.GetValues(typeof(CyclesType)).Cast<int>().Max());
-            EnumDisplayHelper.BindEnumToComboBox(typeof(CyclesType), cmbCycle2, -1, (int?)Enum.GetValues(typeof(CyclesType)).Cast<int>().Max());
+            EnumDisplayHelper.BindEnumToComboBox(typeof(CyclesType), CmbCycle1, -1, Enum.GetValues(typeof(CyclesType)).Cast<int>().Max());
+            EnumDisplayHelper.BindEnumToComboBox(typeof(CyclesType), cmbCycle2, -1, Enum.GetValues(typeof(CyclesType)).Cast<int>().Max());
         }
 
         private void LoadProgramData()
@@ -98,13 +98,11 @@ namespace RouteSystemManager.Forms
         }
         private void UpdateProgramLabels()
         {
-            var term = currentProgram.Terminal;
-            var termName = EnumDisplayHelper.GetEnumDescription(typeof(TerminalType), term);
+            var termName = EnumDisplayHelper.GetEnumDescription(typeof(TerminalType), currentProgram.Terminal);
             // The terminal is the last station (Calculate), so the last station with the program's
             // Terminal gives the branch; with none, the branch is left blank.
             var termBranch = currentProgram.Stations.Where(x => x.Station.TerminalType == currentProgram.Terminal).LastOrDefault()?.Branch.Name;
-            string code = ProgramMetadataService.GenerateDisplayCode(currentProgram);
-            txtProgramCode.Text = code ?? "";
+            txtProgramCode.Text = ProgramMetadataService.GenerateDisplayCode(currentProgram) ?? "";
             lblTerminalStation.Text = $"Terminal Station: {termName} ({termBranch})";
         }
 

@@ -1,11 +1,7 @@
 using NYCTSystemDatabase.Models;
 using RouteSystemManager.Models;
 using System;
-using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
-using System.Xml.Serialization;
-using Branch = NYCTSystemDatabase.Models.Branch;
 
 namespace RouteSystemManager.Forms
 {
@@ -48,11 +44,7 @@ namespace RouteSystemManager.Forms
         private void InitializeDropdowns()
         {
             cmbBranchName.Items.Clear();
-            Branch[] branches = NYCTSystemDatabase.ADivision.Branches.BranchesList.ToArray();
-            if (branches != null)
-            {
-                cmbBranchName.Items.AddRange(branches);
-            }
+            cmbBranchName.Items.AddRange(NYCTSystemDatabase.ADivision.Branches.BranchesList.ToArray());
 
             cmbBranchName.SelectedIndexChanged += cmbBranchName_SelectedIndexChanged;
         }
@@ -67,8 +59,7 @@ namespace RouteSystemManager.Forms
 
             if (selectedItem != null) 
             { 
-                Station[] stations = ((Branch)selectedItem).Stations.ToArray();
-                cmbStationName.Items.AddRange(stations);
+                cmbStationName.Items.AddRange(((Branch)selectedItem).Stations.ToArray());
                 
                 if (cmbStationName.Items.Count > 0)
                 {

@@ -40,7 +40,7 @@ namespace RouteSystemManager.Services
             var lines = Enum.GetValues(typeof(LineType)).Cast<LineType>()
                 .Where(line => EnumDisplayHelper.GetEnumDescription(typeof(LineType), line) == lineText)
                 .ToList();
-            return lines.Count == 1 ? (int)lines[0] * 1000 + route : (int?)null;
+            return lines.Count == 1 ? (int)lines[0] * 1000 + route : null;
         }
 
         /// <summary>
