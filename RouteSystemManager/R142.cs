@@ -95,9 +95,9 @@ namespace RouteSystemManager
                 .Replace("{Primary Branch Interval}", ((int)program.PrimaryBranchInterval).ToString())
                 .Replace("{Terminal Interval}", ((int)program.Terminal).ToString())
                 .Replace("{First Cycle Interval}", ((int)program.FirstCycleInterval).ToString());
-            // -1 marks a program with no second branch. In that case the BRANCH 2 object is cut
-            // out rather than left holding an unreplaced {Secondary Branch Interval}.
-            if ((int)program.SecondaryBranchInterval == -1)
+            // BranchType.Null marks a program with no second branch. In that case the BRANCH 2
+            // object is cut out rather than left holding an unreplaced {Secondary Branch Interval}.
+            if (program.SecondaryBranchInterval == BranchType.Null)
             {
                 var branchIndex = animated.IndexOf(";-> BRANCH 2");
                 if (branchIndex != -1)
@@ -118,8 +118,9 @@ namespace RouteSystemManager
                 animated = animated
                     .Replace("{Secondary Branch Interval}", ((int)program.SecondaryBranchInterval).ToString());
             }
-            // -1 marks a program with no second cycle; the exterior Phase 3 block is then removed.
-            if ((int)program.SecondCycleInterval == -1)
+            // CyclesType.Null marks a program with no second cycle; the exterior Phase 3 block is
+            // then removed.
+            if (program.SecondCycleInterval == CyclesType.Null)
             {
                 // The verbatim template takes its line breaks from this source file, which
                 // .gitattributes keeps at LF, so the search text spells them as LF. The banner
